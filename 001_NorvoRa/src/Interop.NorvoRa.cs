@@ -24,6 +24,17 @@ namespace NorvoRa
     [ComVisible(false)]
     public delegate void __xnErrors_OnErrorEventHandler([In] int ErrNumber, [In, MarshalAs(UnmanagedType.BStr)] string ErrDescription, [In, MarshalAs(UnmanagedType.BStr)] string ErrSource, [In, MarshalAs(UnmanagedType.BStr)] string ErrHelpFile, [In] int ErrHelpContext, [In] int LastDllError);
 
+    /// <summary>
+    /// The runtime makes __xnErrors_EventProvider over the component when a caller subscribes,
+    /// as the ComEventInterface attribute names it.
+    /// </summary>
+    [ComEventInterface(typeof(__xnErrors), typeof(__xnErrors_EventProvider)), ComVisible(false)]
+    public interface __xnErrors_Event
+    {
+        void add_OnError(__xnErrors_OnErrorEventHandler handler);
+        void remove_OnError(__xnErrors_OnErrorEventHandler handler);
+    }
+
     [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed class __xnErrors_SinkHelper : __xnErrors
     {
@@ -69,6 +80,11 @@ namespace NorvoRa
         void Finalize();
     }
 
+    [ComImport, Guid("B7CEF479-CA62-4DD2-8B14-9C12B48C40FB"), CoClass(typeof(xnErrorsClass))]
+    public interface xnErrors : _xnErrors, __xnErrors_Event
+    {
+    }
+
     /// <summary>
     /// The ComSourceInterfaces entry names __xnErrors, the outgoing interface whose OnError events
     /// hosts receive through the event provider.
@@ -85,6 +101,10 @@ namespace NorvoRa
         public virtual extern eErrorsManagement Monitoring([In, MarshalAs(UnmanagedType.Interface)] VBA.ErrObject objError, [In, MarshalAs(UnmanagedType.IDispatch)] object objApp, [In, MarshalAs(UnmanagedType.BStr)] string sModuleName, [In, MarshalAs(UnmanagedType.BStr)] string sFunctionName, [Optional, DefaultParameterValue(false), In] bool bCustom);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x6003001C)]
         public virtual extern void Finalize();
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void add_OnError(__xnErrors_OnErrorEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern void remove_OnError(__xnErrors_OnErrorEventHandler handler);
     }
 
     [ComImport, Guid("BC623D0E-C08D-41B2-9067-8463919AA62B"), TypeLibType((short)16)]

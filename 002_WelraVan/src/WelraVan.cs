@@ -548,6 +548,33 @@ namespace WelraVan
             System.GC.SuppressFinalize(this);
         }
 
+        /// <summary>
+        /// A plain method and not a destructor, so only Dispose runs it. It detaches every helper
+        /// and releases the connection point as the last remove_ does; with nothing connected it
+        /// does nothing.
+        /// </summary>
+        void Finalize()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (null != m_ConnectionPoint)
+                {
+                    foreach (__xnDialogs_SinkHelper helper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
         private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
         private System.Collections.ArrayList m_aEventSinkHelpers;
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
@@ -661,6 +688,33 @@ namespace WelraVan
             System.GC.SuppressFinalize(this);
         }
 
+        /// <summary>
+        /// A plain method and not a destructor, so only Dispose runs it. It detaches every helper
+        /// and releases the connection point as the last remove_ does; with nothing connected it
+        /// does nothing.
+        /// </summary>
+        void Finalize()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (null != m_ConnectionPoint)
+                {
+                    foreach (__xnTimer_SinkHelper helper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
         private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
         private System.Collections.ArrayList m_aEventSinkHelpers;
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
@@ -736,6 +790,15 @@ namespace WelraVan
     }
 
     /// <summary>
+    /// The indices that Windows' GetSystemMetrics takes; only the two the code uses are listed.
+    /// </summary>
+    public enum xn_eSystemMetrics
+    {
+        SM_CXSCREEN = 0x00000000,
+        SM_CYSCREEN = 0x00000001,
+    }
+
+    /// <summary>
     /// This is the event dispatch interface the sinks implement. The DispIds 1 to 7 must match what
     /// the COM source calls, and reordering or renumbering them breaks event delivery.
     /// </summary>
@@ -787,6 +850,30 @@ namespace WelraVan
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void __xnDialogs_WMCommandEventHandler([System.Runtime.InteropServices.In] int hDlg, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref int wParam, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.Out] ref int lParam);
 
+    /// <summary>
+    /// The runtime makes __xnDialogs_EventProvider over the component when a caller subscribes,
+    /// as the ComEventInterface attribute names it.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterface(typeof(__xnDialogs), typeof(__xnDialogs_EventProvider))]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface __xnDialogs_Event
+    {
+        void add_WMCommand(__xnDialogs_WMCommandEventHandler _event);
+        void remove_WMCommand(__xnDialogs_WMCommandEventHandler _event);
+        void add_InitDialog(__xnDialogs_InitDialogEventHandler _event);
+        void remove_InitDialog(__xnDialogs_InitDialogEventHandler _event);
+        void add_FileChange(__xnDialogs_FileChangeEventHandler _event);
+        void remove_FileChange(__xnDialogs_FileChangeEventHandler _event);
+        void add_FolderChange(__xnDialogs_FolderChangeEventHandler _event);
+        void remove_FolderChange(__xnDialogs_FolderChangeEventHandler _event);
+        void add_DialogOK(__xnDialogs_DialogOKEventHandler _event);
+        void remove_DialogOK(__xnDialogs_DialogOKEventHandler _event);
+        void add_TypeChange(__xnDialogs_TypeChangeEventHandler _event);
+        void remove_TypeChange(__xnDialogs_TypeChangeEventHandler _event);
+        void add_DialogClose(__xnDialogs_DialogCloseEventHandler _event);
+        void remove_DialogClose(__xnDialogs_DialogCloseEventHandler _event);
+    }
+
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible)]
     [System.Runtime.InteropServices.Guid("3D0198D3-5C63-463E-B361-4DECBB8DBECC")]
@@ -800,4 +887,12 @@ namespace WelraVan
 
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void __xnTimer_OnTimerEventHandler();
+
+    [System.Runtime.InteropServices.ComEventInterface(typeof(__xnTimer), typeof(__xnTimer_EventProvider))]
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public interface __xnTimer_Event
+    {
+        void add_OnTimer(__xnTimer_OnTimerEventHandler _event);
+        void remove_OnTimer(__xnTimer_OnTimerEventHandler _event);
+    }
 }
