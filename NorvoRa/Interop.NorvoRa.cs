@@ -10,7 +10,7 @@ namespace NorvoRa
     /// This is a dispatch-only source interface. Events arrive by DispId, so DispId 1 must match
     /// the one the component fires.
     /// </summary>
-    [ComImport, TypeLibType(4240), Guid("7F1CF9ED-5B37-461D-9AC4-E6E1D74D9D6E"), InterfaceType(2)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible), Guid("7F1CF9ED-5B37-461D-9AC4-E6E1D74D9D6E"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface __xnErrors
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1), PreserveSig]
@@ -62,7 +62,7 @@ namespace NorvoRa
     /// The DispIds here must equal those on xnErrorsClass and xnErrors___v0, because late-bound
     /// callers reach members by these numbers.
     /// </summary>
-    [ComImport, Guid("B7CEF479-CA62-4DD2-8B14-9C12B48C40FB"), TypeLibType(4304)]
+    [ComImport, Guid("B7CEF479-CA62-4DD2-8B14-9C12B48C40FB"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
     public interface _xnErrors
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030010)]
@@ -107,7 +107,7 @@ namespace NorvoRa
         public virtual extern void remove_OnError(__xnErrors_OnErrorEventHandler handler);
     }
 
-    [ComImport, Guid("BC623D0E-C08D-41B2-9067-8463919AA62B"), TypeLibType((short)16)]
+    [ComImport, Guid("BC623D0E-C08D-41B2-9067-8463919AA62B"), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface xnErrors___v0
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030010)]

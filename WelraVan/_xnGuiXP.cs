@@ -9,7 +9,7 @@ namespace WelraVan
     /// component's type library, or calls bind to the wrong member. InternalCall with the Runtime
     /// code type means the CLR supplies the bodies through COM interop.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x10d0), Guid("0A18E13E-EB38-4BF4-8687-4DBE498D5DCE")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible), Guid("0A18E13E-EB38-4BF4-8687-4DBE498D5DCE")]
     public interface _xnGuiXP
     {
         [DispId(0x60030000)]

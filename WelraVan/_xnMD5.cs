@@ -8,7 +8,7 @@ namespace WelraVan
     /// COM interface for the text hash call. The GUID and the DispId must match the component's
     /// type library.
     /// </summary>
-    [ComImport, Guid("3E63F9E8-E0F0-4204-A3B5-D1C1A2C0EF30"), TypeLibType((short) 0x10d0)]
+    [ComImport, Guid("3E63F9E8-E0F0-4204-A3B5-D1C1A2C0EF30"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
     public interface _xnMD5
     {
         /// <summary>
