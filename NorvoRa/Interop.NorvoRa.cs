@@ -90,7 +90,7 @@ namespace NorvoRa
     /// hosts receive through the event provider.
     /// </summary>
     [ComSourceInterfaces("NorvoRa.__xnErrors\0\0"), ClassInterface(ClassInterfaceType.None), ComImport, Guid("870F597B-A997-4652-98CF-B81266D0E99F"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    public class xnErrorsClass : Object, __xnErrors_Event, xnErrors, _xnErrors
+    public class xnErrorsClass : __xnErrors_Event, xnErrors, _xnErrors
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x60030010)]
         [return: MarshalAs(UnmanagedType.BStr)]
@@ -192,13 +192,11 @@ namespace NorvoRa
         private void Init()
         {
             IConnectionPoint point = null;
-            Guid guid;
-            byte[] buffer = new byte[] { 0xed, 0xf9, 0x1c, 0x7f, 0x37, 0x5b, 0x1d, 70, 0x9a, 0xc4, 230, 0xe1, 0xd7, 0x4d, 0x9d, 110 };
             // The 16-byte Guid constructor reads its first three fields in little-endian order, so
             // the bytes here do not follow the order of the textual form.
-            guid = new Guid(buffer);
+            Guid guid = new Guid(new byte[] { 0xed, 0xf9, 0x1c, 0x7f, 0x37, 0x5b, 0x1d, 0x46, 0x9a, 0xc4, 0xe6, 0xe1, 0xd7, 0x4d, 0x9d, 0x6e });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out point);
-            this.m_ConnectionPoint = (IConnectionPoint) point;
+            this.m_ConnectionPoint = point;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -208,7 +206,6 @@ namespace NorvoRa
             // change the helper list and the connection point together.
             lock (this)
             {
-                int num;
                 // The connection point is looked up lazily on the first subscription, and again
                 // after the last handler has been removed.
                 if (this.m_ConnectionPoint == null)
@@ -218,10 +215,9 @@ namespace NorvoRa
                 __xnErrors_SinkHelper helper = new __xnErrors_SinkHelper();
                 // Advise happens before the delegate is stored. An event fired in that gap reaches
                 // a helper whose delegate is still null and is dropped by the check in OnError.
-                this.m_ConnectionPoint.Advise(helper, out num);
                 // The cookie is kept per helper because Unadvise needs exactly the value this
                 // Advise returned.
-                helper.m_dwCookie = num;
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnErrorDelegate = handler;
                 this.m_aEventSinkHelpers.Add(helper);
             }

@@ -79,7 +79,7 @@ namespace WelraVan
         /// sink starts with a cookie of zero and no delegate until the matching add_ method fills
         /// them in.
         /// </summary>
-        internal __xnDialogs_SinkHelper() : base()
+        internal __xnDialogs_SinkHelper()
         {
             m_dwCookie = 0;
             m_WMCommandDelegate = null;
@@ -120,7 +120,7 @@ namespace WelraVan
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out cpTemp);
             // The list is created only after the connection point has been found. Both fields are
             // therefore set or null together.
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cpTemp;
+            m_ConnectionPoint = cpTemp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -138,14 +138,12 @@ namespace WelraVan
                     Init();
                 }
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int dwCookie = 0;
                 // Each subscription gets its own sink and its own Advise call, so the COM source
                 // calls every sink for every event. The sink then forwards only the one delegate
                 // it holds and ignores the rest.
-                m_ConnectionPoint.Advise(helper, out dwCookie);
                 // The cookie is stored on the helper because remove_ needs it for Unadvise.
                 // Without it the sink could not be detached.
-                helper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_WMCommandDelegate = _event;
                 // The helper is added only after Advise has succeeded. If Advise throws, nothing
                 // is recorded and the list stays as it was.
@@ -215,9 +213,7 @@ namespace WelraVan
                     Init();
                 }
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out dwCookie);
-                helper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_InitDialogDelegate = _event;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -269,9 +265,7 @@ namespace WelraVan
                     Init();
                 }
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out dwCookie);
-                helper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_FileChangeDelegate = _event;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -323,9 +317,7 @@ namespace WelraVan
                     Init();
                 }
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out dwCookie);
-                helper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_FolderChangeDelegate = _event;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -377,9 +369,7 @@ namespace WelraVan
                     Init();
                 }
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out dwCookie);
-                helper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_DialogOKDelegate = _event;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -431,9 +421,7 @@ namespace WelraVan
                     Init();
                 }
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out dwCookie);
-                helper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_TypeChangeDelegate = _event;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -485,9 +473,7 @@ namespace WelraVan
                     Init();
                 }
                 __xnDialogs_SinkHelper helper = new __xnDialogs_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out dwCookie);
-                helper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_DialogCloseDelegate = _event;
                 m_aEventSinkHelpers.Add(helper);
             }
@@ -596,7 +582,7 @@ namespace WelraVan
             }
         }
 
-        internal __xnTimer_SinkHelper() : base()
+        internal __xnTimer_SinkHelper()
         {
             m_dwCookie = 0;
             m_OnTimerDelegate = null;
@@ -617,7 +603,7 @@ namespace WelraVan
             System.Guid riid = new System.Guid(new byte[] { 0xd3, 0x98, 0x1, 0x3d, 0x63, 0x5c, 0x3e, 0x46, 0xb3, 0x61, 0x4d, 0xec, 0xbb, 0x8d, 0xbe, 0xcc });
             System.Runtime.InteropServices.ComTypes.IConnectionPoint cpTemp = null;
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out cpTemp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cpTemp;
+            m_ConnectionPoint = cpTemp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -631,9 +617,7 @@ namespace WelraVan
                     Init();
                 }
                 __xnTimer_SinkHelper helper = new __xnTimer_SinkHelper();
-                int dwCookie = 0;
-                m_ConnectionPoint.Advise(helper, out dwCookie);
-                helper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 helper.m_OnTimerDelegate = _event;
                 m_aEventSinkHelpers.Add(helper);
             }
