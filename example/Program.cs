@@ -1,4 +1,4 @@
-// The example: each job once, on the stand-in components, printing what comes back.
+// The example: each event and interface used once, on the stand-in components, printing what comes back.
 namespace Example
 {
     using System;
@@ -10,7 +10,7 @@ namespace Example
     {
         public static void Main(string[] args)
         {
-            // J1 and J2: an error given to Monitoring reaches the OnError handler.
+            // An error given to Monitoring reaches the OnError handler.
             Components.xnErrors errors = new Components.xnErrors { Action = eErrorsManagement.iErrAbort };
             __xnErrors_Event errorEvents = EventProviders.Create<__xnErrors_Event>(errors);
             errorEvents.add_OnError((number, description, source, helpFile, helpContext, lastDllError) =>
@@ -19,7 +19,7 @@ namespace Example
             Console.WriteLine("Monitoring returned {0}", errors.Monitoring(error, null, "Program", "Main"));
             ((IDisposable) errorEvents).Dispose();
 
-            // J3: a dialog played with InitDialog, FileChange, DialogOK and DialogClose.
+            // A dialog played with InitDialog, FileChange, DialogOK and DialogClose.
             xnDialogs dialog = new xnDialogs();
             __xnDialogs_Event dialogEvents = EventProviders.Create<__xnDialogs_Event>(dialog);
             dialogEvents.add_InitDialog(hDlg => Console.WriteLine("InitDialog: hDlg {0}", hDlg));
@@ -37,7 +37,7 @@ namespace Example
             Console.WriteLine("The dialog saw bCancel = {0}", cancel);
             ((IDisposable) dialogEvents).Dispose();
 
-            // J4: three timer ticks counted.
+            // Three timer ticks counted.
             xnTimer timer = new xnTimer();
             __xnTimer_Event timerEvents = EventProviders.Create<__xnTimer_Event>(timer);
             int ticks = 0;
@@ -52,7 +52,7 @@ namespace Example
             Console.WriteLine("OnTimer ticks: {0}", ticks);
             ((IDisposable) timerEvents).Dispose();
 
-            // J6: the MD5 of each command-line argument.
+            // The MD5 of each command-line argument.
             _xnMD5 md5 = new Components.xnMD5();
             foreach (string arg in args)
             {
@@ -60,7 +60,7 @@ namespace Example
                 Console.WriteLine("MD5 of \"{0}\": {1}", arg, md5.xnMD5(ref text));
             }
 
-            // J5: the stand-in screen's figures.
+            // The stand-in screen's figures.
             _xnGuiXP gui = new xnGuiXP(1280, 1024, 120);
             Console.WriteLine("Screen: {0} x {1}, aspect ratio {2}, {3} DPI", gui.xnGetSystemMetrics(xn_eSystemMetrics.SM_CXSCREEN), gui.xnGetSystemMetrics(xn_eSystemMetrics.SM_CYSCREEN), gui.xnGetAspectRatio(), gui.xnGetFontsDPI());
         }
